@@ -20,6 +20,12 @@ namespace Android
 		private static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 		internal static readonly List<string> toasts = new List<string>();
 
+		/// <summary>
+		/// The app's Resource class, which stands for R; the stand-in is compiled into the app's
+		/// assembly.
+		/// </summary>
+		private static readonly Type resource = typeof(Device).Assembly.GetTypes().Single(type => type.Name == "Resource" && type.DeclaringType == null);
+
 		public static Activity Top { get; private set; }
 
 		/// <summary>
@@ -160,13 +166,11 @@ namespace Android
 		}
 
 		/// <summary>
-		/// The constants of a nested class (Layout, Id, Menu) of the app's Resource class, which
-		/// stands for R; the stand-in is compiled into the app's assembly.
+		/// The constants of a nested class (Layout, Id, Menu) of the app's Resource class.
 		/// </summary>
 		private static FieldInfo[] Constants(string kind)
 		{
-			return typeof(Device).Assembly.GetTypes().Single(type => type.Name == "Resource" && type.DeclaringType == null)
-				.GetNestedType(kind).GetFields().Where(field => field.IsLiteral).ToArray();
+			return resource.GetNestedType(kind).GetFields().Where(field => field.IsLiteral).ToArray();
 		}
 
 		private static int IdValue(XElement element)
