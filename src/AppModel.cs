@@ -50,7 +50,7 @@ namespace StatSmartAnalysis
 		public Enums.StudyType CurrentStudyType { get; set; }
 		public decimal PValue { get; set; }
 		public decimal RRImprovement { get; set; }
-		public decimal NntValue { get; set; }
+		public decimal? NntValue { get; set; }
 
 		#endregion
 

@@ -100,17 +100,9 @@ namespace StatSmartAnalysis
 		{
 			get
 			{
-				if(CanCalculateNNT)
-				{
-					var nnt = AppModel.Instance.CalculateNnt(Ar);
-
-					// An undefined NNT, such as a zero risk difference, leaves any previous stored
-					// value in place.
-					if(nnt.HasValue)
-					{
-						AppModel.Instance.NntValue = nnt.Value;
-					}
-				}
+				// An undefined NNT, such as a zero risk difference or blank input, is stored as none,
+				// so no earlier value is judged as this study's.
+				AppModel.Instance.NntValue = CanCalculateNNT ? AppModel.Instance.CalculateNnt(Ar) : null;
 
 				return () => 
 				{

@@ -54,13 +54,9 @@ namespace StatSmartAnalysis
 		{
 			get
 			{
-				// The NNT is stored whenever the getter runs; a null result keeps the previous
+				// The NNT is stored whenever the getter runs; a null result clears the previous
 				// value.
-				var nnt = Nnt;
-				if(nnt.HasValue)
-				{
-					AppModel.Instance.NntValue = nnt.Value;
-				}
+				AppModel.Instance.NntValue = Nnt;
 
 				return () => 
 				{

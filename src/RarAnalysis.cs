@@ -30,7 +30,7 @@ namespace StatSmartAnalysis
 				"There is a significant trend / association with the intervention and a critical positive view of the study is warranted.  The magnitude of the result must be high enough for clinical significance. Make certain that it is." :
 				"There is a poorer trend / association with the intervention and a the effectiveness should be viewed with caution. The magnitude of the result must be high enough for clinical significance. Make certain that it is.";
 
-			// An NNT of exactly 20 falls into the second message.
+			// An NNT of exactly 20, or none, falls into the second message.
 			bottomText.Text =
 				AppModel.Instance.NntValue < 20M ?
 				"An NNT of less than 20 is very impressive. An NNT of 20 means for every 20 patients treated 1 has “success.” This translates to a 5% success rate. An NNT of 5 means that for every 5 patients treated there is 1 success, a 20% success rate. The lower the NNT, the better. Furthermore, the magnitude of the result must be high enough for clinical significance. Make certain that it is." :

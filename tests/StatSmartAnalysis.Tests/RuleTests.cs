@@ -28,15 +28,15 @@ namespace StatSmartAnalysis.Tests
 		}
 
 		[Fact]
-		public void CohortRisksLeaveWhatCannotBeComputedBlankAndKeepTheStoredNnt()
+		public void CohortRisksLeaveWhatCannotBeComputedBlankAndDropAnEarlierNnt()
 		{
 			var screen = Study("button1", "0.03", "3", "type igsEditText 5", "type tigEditText 0", "type nisEditText 2", "type tniEditText 10");
 
 			Assert.Contains("ariValue:", screen);
 			Assert.Contains("arniValue: 0.20", screen);
 
-			// An NNT of 25 is stored, then equal risks have none: the analysis still judges 25.
-			Study("button1", "0.03", "3", "type igsEditText 24", "type tigEditText 100", "type nisEditText 20", "type tniEditText 100", "tap nextMenuItem");
+			// An NNT of 10 is stored, then equal risks have none: the analysis does not judge the 10.
+			Study("button1", "0.03", "3", "type igsEditText 30", "type tigEditText 100", "type nisEditText 20", "type tniEditText 100", "tap nextMenuItem");
 			screen = Study("button1", "0.03", "3", "type igsEditText 2", "type tigEditText 10", "type nisEditText 2", "type tniEditText 10");
 
 			Assert.Contains("arValue: 0.00", screen);
@@ -45,12 +45,14 @@ namespace StatSmartAnalysis.Tests
 		}
 
 		[Fact]
-		public void BeforeAfterWithAZeroTotalLeavesBothBlank()
+		public void BeforeAfterWithAZeroTotalLeavesBothBlankAndDropsAnEarlierNnt()
 		{
+			Study("button2", "0.03", "3", "type nsiEditText 1", "type tnsEditText 4", "tap nextMenuItem");
 			var screen = Study("button2", "0.03", "3", "type nsiEditText 1", "type tnsEditText 0");
 
 			Assert.Contains("arscValue:", screen);
 			Assert.Contains("nntValue:", screen);
+			Assert.Contains("bottomText: An NNT greater than 20 is not very effective. Proceed cautiously.", Do("tap nextMenuItem", "tap nextMenuItem"));
 		}
 
 		[Fact]
