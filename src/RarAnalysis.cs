@@ -22,11 +22,11 @@ namespace StatSmartAnalysis
 			topText = FindViewById<TextView>(Resource.Id.topText);
 			bottomText = FindViewById<TextView>(Resource.Id.bottomText);
 
-			// 25M / 10M is 2.5 and 4M / 10M is 0.4; values outside that band get the stronger
-			// text, and values inside it get the cautious one.
+			// Values outside the band from 0.4 to 2.5 get the stronger text, and values inside it
+			// get the cautious one.
 			topText.Text =	
-				AppModel.Instance.RRImprovement > 25M / 10M ||
-				AppModel.Instance.RRImprovement < 4M / 10M ?
+				AppModel.Instance.RRImprovement > 2.5M ||
+				AppModel.Instance.RRImprovement < 0.4M ?
 				"There is a significant trend / association with the intervention and a critical positive view of the study is warranted.  The magnitude of the result must be high enough for clinical significance. Make certain that it is." :
 				"There is a poorer trend / association with the intervention and a the effectiveness should be viewed with caution. The magnitude of the result must be high enough for clinical significance. Make certain that it is.";
 
